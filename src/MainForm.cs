@@ -6,6 +6,7 @@ using ManagedNativeWifi;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
@@ -28,7 +29,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
         private bool stopTCPRead;
         private List<ScannedAP> scannedAPs = new List<ScannedAP>();
         private bool scanPressed;
-        private string IPAddress = "192.168.0.50";
+        private string IPAddress = ConfigurationManager.AppSettings["IPAddress"];
         private List<byte> messageBytes;
         private NetworkStream stream;
 
