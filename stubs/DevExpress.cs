@@ -241,7 +241,21 @@ namespace DevExpress.XtraEditors.Repository
 
         public List<LookUpColumnInfo> Columns { get; } = new List<LookUpColumnInfo>();
         public string NullText { get; set; }
-        public object DataSource { get => Box.DataSource; set => Box.DataSource = value; }
+        public object DataSource
+        {
+            get => Box.DataSource;
+            set
+            {
+                if (value != null && value == Box.DataSource)
+                {
+                    ((CurrencyManager)Box.BindingContext[value]).Refresh(); // the same list again is read afresh
+                }
+                else
+                {
+                    Box.DataSource = value;
+                }
+            }
+        }
         public string DisplayMember { get => Box.DisplayMember; set => Box.DisplayMember = value; }
         public string ValueMember { get => Box.ValueMember; set => Box.ValueMember = value; }
 

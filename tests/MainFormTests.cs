@@ -113,6 +113,11 @@ namespace WEST.BMS.Tools.WifiProvisioning.Tests
                 Assert.Equal(new[] { "2 Office -60 dBm", "1 WEST A1B2 -55 dBm", "3 Warehouse -75 dBm" }, networks.Select(ap => $"{ap.ScannedWifiType} {ap.SSID} {ap.RSSIDisplay}"));
                 Assert.Same(networks[0], lookUp.EditValue);
                 Assert.True(Get<SimpleButton>(form, "BtnManualSet").Enabled);
+
+                File.WriteAllLines(airFile, new[] { "WEST A1B2;90;1" });
+                Get<BarButtonItem>(form, "barButtonItem1").PerformClick();
+                WaitFor(() => lookUp.Items.Count == 1);
+                Assert.Equal("WEST A1B2", lookUp.Text);
             }
         });
 
