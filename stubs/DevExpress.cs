@@ -96,6 +96,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonForm()
         {
+            // The dark skin that the designer's white group-box text is written for.
             BackColor = Color.FromArgb(45, 45, 48);
         }
 
@@ -169,25 +170,17 @@ namespace DevExpress.XtraEditors.Controls
     public enum ButtonPredefines { Combo }
     public enum TextEditStyles { Standard, DisableTextEditor }
 
+    // Looks only: the box draws its own button and shows the display member.
     public class EditorButton
     {
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
-        public ButtonPredefines Kind { get; }
+        public EditorButton(ButtonPredefines kind) { }
     }
 
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo(string fieldName, string caption)
-        {
-            FieldName = fieldName;
-            Caption = caption;
-        }
+        public LookUpColumnInfo(string fieldName, string caption) { }
 
-        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, Data.ColumnSortOrder sortOrder, DefaultBoolean allowSort)
-            : this(fieldName, caption) { }
-
-        public string FieldName { get; }
-        public string Caption { get; }
+        public LookUpColumnInfo(string fieldName, string caption, int width, FormatType formatType, string formatString, bool visible, HorzAlignment alignment, Data.ColumnSortOrder sortOrder, DefaultBoolean allowSort) { }
     }
 }
 
