@@ -13,6 +13,7 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Security;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading.Tasks;
@@ -143,12 +144,14 @@ namespace WEST.BMS.Tools.WifiProvisioning
                 if (id == null)
                 {
                     AlertMessage("Please select a network interface");
+                    return false;
                 }
 
                 var interfaceinfo = NativeWifi.GetInterfaceRadio(id.Value);
-                if (id == null)
+                if (interfaceinfo == null)
                 {
                     AlertMessage("Could not find selected network interface");
+                    return false;
                 }
 
                 var ssid = selectedSSID;
@@ -156,11 +159,11 @@ namespace WEST.BMS.Tools.WifiProvisioning
                 string hex = Encoding.Default.GetBytes(ssid).Aggregate(string.Empty, (current, b) => current + b.ToString("X2"));
                 hex = hex.Replace("-", string.Empty);
                 string pass = "9090090900";
-                string profileXml = $"<?xml version=\"1.0\"?><WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\"><name>{ssid}</name><SSIDConfig><SSID><hex>{hex}</hex><name>{ssid}</name></SSID></SSIDConfig><connectionType>ESS</connectionType><connectionMode>manual</connectionMode><MSM><security><authEncryption><authentication>open</authentication><encryption>none</encryption><useOneX>false</useOneX></authEncryption></security></MSM></WLANProfile>";
+                string profileXml = $"<?xml version=\"1.0\"?><WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\"><name>{SecurityElement.Escape(ssid)}</name><SSIDConfig><SSID><hex>{hex}</hex><name>{SecurityElement.Escape(ssid)}</name></SSID></SSIDConfig><connectionType>ESS</connectionType><connectionMode>manual</connectionMode><MSM><security><authEncryption><authentication>open</authentication><encryption>none</encryption><useOneX>false</useOneX></authEncryption></security></MSM></WLANProfile>";
 
                 if (NativeWifi.EnumerateProfileNames().Contains(ssid))
                 {
-                    NativeWifi.SetProfile(interfaceinfo.Id, ProfileType.GroupPolicy, profileXml, string.Empty, true);
+                    NativeWifi.SetProfile(interfaceinfo.Id, ProfileType.PerUser, profileXml, string.Empty, true);
                 }
                 else
                 {
@@ -170,8 +173,9 @@ namespace WEST.BMS.Tools.WifiProvisioning
                 return NativeWifi.ConnectNetwork(interfaceinfo.Id, selectedSSID, BssType.Infrastructure, null);
 
             }
-            catch
+            catch (Exception ex)
             {
+                Logs.Add(new Log($"Failed to connect to Device AP with exception: {ex}"));
                 return false;
             }
         }
@@ -190,6 +194,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
             }
             catch (Exception ex)
             {
+                client.Close();
                 Logs.Add(new Log($"Failed to connect to device TCP Server with exception: {ex}"));
                 return false;
             }
@@ -206,6 +211,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
                 Ping ping = new Ping();
 
                 var response = await ping.SendPingAsync(this.IPAddress);
+                ping.Dispose();
 
                 if (response.Status == IPStatus.Success)
                 {
@@ -307,11 +313,19 @@ namespace WEST.BMS.Tools.WifiProvisioning
             client = new TcpClient();
             byte[] data = Encoding.ASCII.GetBytes(message);
 
-            await client.ConnectAsync(this.IPAddress, 6669);
+            try
+            {
+                await client.ConnectAsync(this.IPAddress, 6669);
 
-            stream = client.GetStream();
-            await Task.Delay(100);
-            stream.Write(data, 0, data.Length);
+                stream = client.GetStream();
+                await Task.Delay(100);
+                stream.Write(data, 0, data.Length);
+            }
+            catch
+            {
+                client.Close();
+                throw;
+            }
 
             data = new byte[100];
 
@@ -439,6 +453,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
                 e.Graphics.DrawString("Press scan to find devices", e.Appearance.Font, SystemBrushes.ControlDark, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), sf);
             }
 
+            sf.Dispose();
             
         }
 

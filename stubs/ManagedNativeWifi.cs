@@ -1,7 +1,8 @@
 // Stand-in for ManagedNativeWifi, which no registry here serves and which drives a Windows Wi-Fi radio: a simulated
 // radio with one interface. The networks in range are read afresh at each call from the text file that the
 // environment variable WIFI_AIR names, one a line: SSID;signal quality 0-100;security type 1|2|3.
-// Without WIFI_AIR there is no radio. Profiles are kept by name for as long as the program runs.
+// Without WIFI_AIR there is no radio. Profiles are kept by name for as long as the program runs; setting a
+// group-policy profile is refused, as it is for an ordinary user.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -62,6 +63,10 @@ namespace ManagedNativeWifi
 
         public static bool SetProfile(Guid interfaceId, ProfileType profileType, string profileXml, string profileSecurity, bool overwrite)
         {
+            if (profileType == ProfileType.GroupPolicy)
+            {
+                throw new UnauthorizedAccessException("Access is denied");
+            }
             var profile = XElement.Parse(profileXml);
             var ns = profile.Name.Namespace;
             ProfileSSIDs[(string)profile.Element(ns + "name")] = (string)profile.Element(ns + "SSIDConfig").Element(ns + "SSID").Element(ns + "name");

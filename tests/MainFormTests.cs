@@ -118,6 +118,7 @@ namespace WEST.BMS.Tools.WifiProvisioning.Tests
                 Get<BarButtonItem>(form, "barButtonItem1").PerformClick();
                 WaitFor(() => lookUp.Items.Count == 1);
                 Assert.Equal("WEST A1B2", lookUp.Text);
+                Assert.Empty(alerts);
             }
         });
 
