@@ -243,7 +243,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
             gridView2.OptionsMenu.EnableColumnMenu = false;
             gridView2.OptionsView.ShowGroupPanel = false;
             gridView2.CustomDrawEmptyForeground += gridView2_CustomDrawEmptyForeground;
-            gridView2.FocusedRowChanged += gridView1_FocusedRowChanged;
+            gridView2.FocusedRowChanged += gridView2_FocusedRowChanged;
             // 
             // DeviceSSIDCol
             // 

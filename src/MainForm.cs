@@ -126,7 +126,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
             }
         }
 
-        private void gridView1_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        private void gridView2_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
             // grid view row is selected
             if (e.FocusedRowHandle >=0) 
