@@ -54,8 +54,8 @@ namespace WEST.BMS.Tools.WifiProvisioning
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
         private GroupBox groupBox4;
         private SplashScreenManager splashScreenManager2;
-        private DevExpress.XtraBars.BarEditItem barNetworkInferface;
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit NetworkInferfaceLookup;
+        private DevExpress.XtraBars.BarEditItem barNetworkInterface;
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit NetworkInterfaceLookup;
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup2;
 
         /// <summary>
@@ -82,8 +82,8 @@ namespace WEST.BMS.Tools.WifiProvisioning
             ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
             BtnScan = new DevExpress.XtraBars.BarButtonItem();
             barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
-            barNetworkInferface = new DevExpress.XtraBars.BarEditItem();
-            NetworkInferfaceLookup = new RepositoryItemLookUpEdit();
+            barNetworkInterface = new DevExpress.XtraBars.BarEditItem();
+            NetworkInterfaceLookup = new RepositoryItemLookUpEdit();
             ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
             ribbonPageGroup1 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             ribbonPageGroup2 = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
@@ -113,7 +113,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
             groupBox4 = new GroupBox();
             splashScreenManager2 = new SplashScreenManager(this, typeof(WaitForm1), true, true);
             ((System.ComponentModel.ISupportInitialize)ribbonControl1).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)NetworkInferfaceLookup).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)NetworkInterfaceLookup).BeginInit();
             groupBox1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)DeviceGrid).BeginInit();
             ((System.ComponentModel.ISupportInitialize)gridView2).BeginInit();
@@ -137,14 +137,14 @@ namespace WEST.BMS.Tools.WifiProvisioning
             // 
             ribbonControl1.EmptyAreaImageOptions.ImagePadding = new System.Windows.Forms.Padding(5743, 5679, 5743, 5679);
             ribbonControl1.ExpandCollapseItem.Id = 0;
-            ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { ribbonControl1.ExpandCollapseItem, ribbonControl1.SearchEditItem, BtnScan, barButtonItem1, barNetworkInferface });
+            ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { ribbonControl1.ExpandCollapseItem, ribbonControl1.SearchEditItem, BtnScan, barButtonItem1, barNetworkInterface });
             ribbonControl1.Location = new System.Drawing.Point(0, 0);
             ribbonControl1.Margin = new System.Windows.Forms.Padding(546);
             ribbonControl1.MaxItemId = 4;
             ribbonControl1.Name = "ribbonControl1";
             ribbonControl1.OptionsMenuMinWidth = 64134;
             ribbonControl1.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] { ribbonPage1 });
-            ribbonControl1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { NetworkInferfaceLookup });
+            ribbonControl1.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { NetworkInterfaceLookup });
             ribbonControl1.ShowApplicationButton = DevExpress.Utils.DefaultBoolean.False;
             ribbonControl1.ShowExpandCollapseButton = DevExpress.Utils.DefaultBoolean.False;
             ribbonControl1.ShowMoreCommandsButton = DevExpress.Utils.DefaultBoolean.False;
@@ -173,20 +173,20 @@ namespace WEST.BMS.Tools.WifiProvisioning
             barButtonItem1.Name = "barButtonItem1";
             barButtonItem1.ItemClick += barButtonItem1_ItemClick;
             // 
-            // barNetworkInferface
+            // barNetworkInterface
             // 
-            barNetworkInferface.Caption = "Inferface";
-            barNetworkInferface.Edit = NetworkInferfaceLookup;
-            barNetworkInferface.EditWidth = 170;
-            barNetworkInferface.Id = 3;
-            barNetworkInferface.Name = "barNetworkInferface";
+            barNetworkInterface.Caption = "Inferface";
+            barNetworkInterface.Edit = NetworkInterfaceLookup;
+            barNetworkInterface.EditWidth = 170;
+            barNetworkInterface.Id = 3;
+            barNetworkInterface.Name = "barNetworkInterface";
             // 
-            // NetworkInferfaceLookup
+            // NetworkInterfaceLookup
             // 
-            NetworkInferfaceLookup.AutoHeight = false;
-            NetworkInferfaceLookup.Buttons.AddRange(new EditorButton[] { new EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
-            NetworkInferfaceLookup.Columns.AddRange(new LookUpColumnInfo[] { new LookUpColumnInfo("Description", "Interface") });
-            NetworkInferfaceLookup.Name = "NetworkInferfaceLookup";
+            NetworkInterfaceLookup.AutoHeight = false;
+            NetworkInterfaceLookup.Buttons.AddRange(new EditorButton[] { new EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
+            NetworkInterfaceLookup.Columns.AddRange(new LookUpColumnInfo[] { new LookUpColumnInfo("Description", "Interface") });
+            NetworkInterfaceLookup.Name = "NetworkInterfaceLookup";
             // 
             // ribbonPage1
             // 
@@ -202,7 +202,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
             // 
             // ribbonPageGroup2
             // 
-            ribbonPageGroup2.ItemLinks.Add(barNetworkInferface);
+            ribbonPageGroup2.ItemLinks.Add(barNetworkInterface);
             ribbonPageGroup2.Name = "ribbonPageGroup2";
             // 
             // groupBox1
@@ -506,7 +506,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "BMS Wifi Provisioning";
             ((System.ComponentModel.ISupportInitialize)ribbonControl1).EndInit();
-            ((System.ComponentModel.ISupportInitialize)NetworkInferfaceLookup).EndInit();
+            ((System.ComponentModel.ISupportInitialize)NetworkInterfaceLookup).EndInit();
             groupBox1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)DeviceGrid).EndInit();
             ((System.ComponentModel.ISupportInitialize)gridView2).EndInit();

@@ -61,10 +61,10 @@ namespace WEST.BMS.Tools.WifiProvisioning
             try
             {
                 var interfaceInfo = NativeWifi.EnumerateInterfaceConnections();
-                NetworkInferfaceLookup.DataSource = interfaceInfo;
-                NetworkInferfaceLookup.DisplayMember = "Description";
-                NetworkInferfaceLookup.ValueMember = "Id";
-                barNetworkInferface.EditValue = interfaceInfo.FirstOrDefault()?.Id;
+                NetworkInterfaceLookup.DataSource = interfaceInfo;
+                NetworkInterfaceLookup.DisplayMember = "Description";
+                NetworkInterfaceLookup.ValueMember = "Id";
+                barNetworkInterface.EditValue = interfaceInfo.FirstOrDefault()?.Id;
             }
             catch
             {
@@ -140,7 +140,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
         {
             try
             {
-                Guid? id = barNetworkInferface.EditValue as Guid?;
+                Guid? id = barNetworkInterface.EditValue as Guid?;
                 if (id == null)
                 {
                     AlertMessage("Please select a network interface");

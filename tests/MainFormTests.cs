@@ -56,7 +56,7 @@ namespace WEST.BMS.Tools.WifiProvisioning.Tests
             using (var form = Start())
             {
                 Assert.Equal("BMS Wifi Provisioning - 1.0.0.0", form.Text);
-                Assert.Equal(NativeWifi.EnumerateInterfaceConnections().Single().Id, Get<BarEditItem>(form, "barNetworkInferface").EditValue);
+                Assert.Equal(NativeWifi.EnumerateInterfaceConnections().Single().Id, Get<BarEditItem>(form, "barNetworkInterface").EditValue);
                 Assert.False(Get<BarButtonItem>(form, "barButtonItem1").Enabled);
                 Assert.Empty(Application.OpenForms.OfType<WestSplashScreen>());
             }
