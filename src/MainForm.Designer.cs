@@ -32,7 +32,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
         private DevExpress.XtraGrid.GridControl DeviceGrid;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView2;
         private DevExpress.XtraGrid.Columns.GridColumn DeviceSSIDCol;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem1;
+        private DevExpress.XtraBars.BarButtonItem BtnConnect;
         private GroupBox groupBox2;
         private SimpleButton BtnSetWifi;
         private DevExpress.XtraEditors.TextEdit ApPasswordTextEdit;
@@ -81,7 +81,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
             BtnScan = new DevExpress.XtraBars.BarButtonItem();
-            barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
+            BtnConnect = new DevExpress.XtraBars.BarButtonItem();
             barNetworkInterface = new DevExpress.XtraBars.BarEditItem();
             NetworkInterfaceLookup = new RepositoryItemLookUpEdit();
             ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
@@ -137,7 +137,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
             // 
             ribbonControl1.EmptyAreaImageOptions.ImagePadding = new System.Windows.Forms.Padding(5743, 5679, 5743, 5679);
             ribbonControl1.ExpandCollapseItem.Id = 0;
-            ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { ribbonControl1.ExpandCollapseItem, ribbonControl1.SearchEditItem, BtnScan, barButtonItem1, barNetworkInterface });
+            ribbonControl1.Items.AddRange(new DevExpress.XtraBars.BarItem[] { ribbonControl1.ExpandCollapseItem, ribbonControl1.SearchEditItem, BtnScan, BtnConnect, barNetworkInterface });
             ribbonControl1.Location = new System.Drawing.Point(0, 0);
             ribbonControl1.Margin = new System.Windows.Forms.Padding(546);
             ribbonControl1.MaxItemId = 4;
@@ -164,14 +164,14 @@ namespace WEST.BMS.Tools.WifiProvisioning
             BtnScan.Name = "BtnScan";
             BtnScan.ItemClick += BtnScan_ItemClick;
             // 
-            // barButtonItem1
+            // BtnConnect
             // 
-            barButtonItem1.Caption = "Connect to Device";
-            barButtonItem1.Enabled = false;
-            barButtonItem1.Id = 2;
-            barButtonItem1.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("barButtonItem1.ImageOptions.SvgImage");
-            barButtonItem1.Name = "barButtonItem1";
-            barButtonItem1.ItemClick += barButtonItem1_ItemClick;
+            BtnConnect.Caption = "Connect to Device";
+            BtnConnect.Enabled = false;
+            BtnConnect.Id = 2;
+            BtnConnect.ImageOptions.SvgImage = (DevExpress.Utils.Svg.SvgImage)resources.GetObject("BtnConnect.ImageOptions.SvgImage");
+            BtnConnect.Name = "BtnConnect";
+            BtnConnect.ItemClick += BtnConnect_ItemClick;
             // 
             // barNetworkInterface
             // 
@@ -197,7 +197,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
             // ribbonPageGroup1
             // 
             ribbonPageGroup1.ItemLinks.Add(BtnScan);
-            ribbonPageGroup1.ItemLinks.Add(barButtonItem1);
+            ribbonPageGroup1.ItemLinks.Add(BtnConnect);
             ribbonPageGroup1.Name = "ribbonPageGroup1";
             // 
             // ribbonPageGroup2

@@ -131,7 +131,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
             // grid view row is selected
             if (e.FocusedRowHandle >=0) 
             { 
-                barButtonItem1.Enabled = true; 
+                BtnConnect.Enabled = true; 
                 selectedSSID = ((NetworkSSID)gridView2.GetRow(e.FocusedRowHandle)).SSID;
             }
         }
@@ -388,7 +388,7 @@ namespace WEST.BMS.Tools.WifiProvisioning
             catch { }
         }
 
-        private void barButtonItem1_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void BtnConnect_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             ConnectToDevice();
         }

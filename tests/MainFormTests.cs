@@ -57,7 +57,7 @@ namespace WEST.BMS.Tools.WifiProvisioning.Tests
             {
                 Assert.Equal("BMS Wifi Provisioning - 1.0.0.0", form.Text);
                 Assert.Equal(NativeWifi.EnumerateInterfaceConnections().Single().Id, Get<BarEditItem>(form, "barNetworkInterface").EditValue);
-                Assert.False(Get<BarButtonItem>(form, "barButtonItem1").Enabled);
+                Assert.False(Get<BarButtonItem>(form, "BtnConnect").Enabled);
                 Assert.Empty(Application.OpenForms.OfType<WestSplashScreen>());
             }
         });
@@ -82,7 +82,7 @@ namespace WEST.BMS.Tools.WifiProvisioning.Tests
                 Scan(form);
                 var rows = Get<GridControl>(form, "DeviceGrid").Rows.Cast<DataGridViewRow>();
                 Assert.Equal(new[] { "WEST A1B2 -55 dBm", "WEST C3D4 -70 dBm" }, rows.Select(row => $"{row.Cells[0].Value} {row.Cells[1].Value}"));
-                Assert.True(Get<BarButtonItem>(form, "barButtonItem1").Enabled);
+                Assert.True(Get<BarButtonItem>(form, "BtnConnect").Enabled);
                 Assert.True(Logged(form, "Scanning"));
             }
         });
@@ -98,7 +98,7 @@ namespace WEST.BMS.Tools.WifiProvisioning.Tests
                 Scan(form);
                 Assert.Equal(0, grid.RowCount);
                 Assert.NotEqual(pressScan, Snapshot(grid));
-                Assert.False(Get<BarButtonItem>(form, "barButtonItem1").Enabled);
+                Assert.False(Get<BarButtonItem>(form, "BtnConnect").Enabled);
             }
         });
 
@@ -115,7 +115,7 @@ namespace WEST.BMS.Tools.WifiProvisioning.Tests
                 Assert.True(Get<SimpleButton>(form, "BtnManualSet").Enabled);
 
                 File.WriteAllLines(airFile, new[] { "WEST A1B2;90;1" });
-                Get<BarButtonItem>(form, "barButtonItem1").PerformClick();
+                Get<BarButtonItem>(form, "BtnConnect").PerformClick();
                 WaitFor(() => lookUp.Items.Count == 1);
                 Assert.Equal("WEST A1B2", lookUp.Text);
                 Assert.Empty(alerts);
@@ -130,7 +130,7 @@ namespace WEST.BMS.Tools.WifiProvisioning.Tests
             {
                 Scan(form);
                 File.WriteAllLines(airFile, new[] { "Office;80;2" });
-                Get<BarButtonItem>(form, "barButtonItem1").PerformClick();
+                Get<BarButtonItem>(form, "BtnConnect").PerformClick();
                 WaitFor(() => alerts.Count > 0);
                 Assert.Equal(new[] { "Cannot connect to Device AP" }, alerts);
                 Assert.False(Get<SimpleButton>(form, "BtnSetWifi").Enabled);
@@ -206,7 +206,7 @@ namespace WEST.BMS.Tools.WifiProvisioning.Tests
         {
             var form = Start();
             Scan(form);
-            Get<BarButtonItem>(form, "barButtonItem1").PerformClick();
+            Get<BarButtonItem>(form, "BtnConnect").PerformClick();
             WaitFor(() => Get<SimpleButton>(form, "BtnSetWifi").Enabled);
             return form;
         }
