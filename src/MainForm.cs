@@ -266,16 +266,16 @@ namespace WEST.BMS.Tools.WifiProvisioning
                         ScannedAP scannedAP = new ScannedAP();
 
                         scannedAP.ScannedWifiType = messageBytes[i * 34];
-                        int bytes = messageBytes[(i * 34) + 1];
+                        int rssiByte = messageBytes[(i * 34) + 1];
                         try
                         {
-                            scannedAP.RSSI = (sbyte)bytes;
+                            scannedAP.RSSI = (sbyte)rssiByte;
                         }
                         catch { }
                         byte[] ssidBytes = new byte[32];
                         Array.Copy(messageBytes.ToArray(), (i * 34) + 2, ssidBytes, 0, 32);
-                        string convertedSTring = Encoding.ASCII.GetString(ssidBytes);                        
-                        scannedAP.SSID = convertedSTring.Replace("\0", "");
+                        string convertedString = Encoding.ASCII.GetString(ssidBytes);                        
+                        scannedAP.SSID = convertedString.Replace("\0", "");
                         
 
                         if (!string.IsNullOrEmpty(scannedAP.SSID))
