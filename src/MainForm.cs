@@ -158,7 +158,6 @@ namespace WEST.BMS.Tools.WifiProvisioning
 
                 string hex = Encoding.Default.GetBytes(ssid).Aggregate(string.Empty, (current, b) => current + b.ToString("X2"));
                 hex = hex.Replace("-", string.Empty);
-                string pass = "9090090900";
                 string profileXml = $"<?xml version=\"1.0\"?><WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\"><name>{SecurityElement.Escape(ssid)}</name><SSIDConfig><SSID><hex>{hex}</hex><name>{SecurityElement.Escape(ssid)}</name></SSID></SSIDConfig><connectionType>ESS</connectionType><connectionMode>manual</connectionMode><MSM><security><authEncryption><authentication>open</authentication><encryption>none</encryption><useOneX>false</useOneX></authEncryption></security></MSM></WLANProfile>";
 
                 if (NativeWifi.EnumerateProfileNames().Contains(ssid))
@@ -354,7 +353,6 @@ namespace WEST.BMS.Tools.WifiProvisioning
                             if (responseData.Contains("\r\n"))
                             {
                                 tcpListeningStop.Stop();
-                                var finalResponse = responseData.Substring(responseData.IndexOf("\r\n") + 2);
                                 var finalResponseTemp = responseData.Substring(0, responseData.IndexOf("\r\n") + 2);
                                 finalMessage = finalResponseTemp.Replace("\r\n", string.Empty);
                                 stopTCPRead = true;
